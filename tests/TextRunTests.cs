@@ -8,7 +8,7 @@ namespace com.sap.nw.nwbc.search.implementation.tests
         [Fact]
         public void SecondTermSplitsOnlyUnmatchedPiecesAndKeepsOriginalCase()
         {
-            TextRun run = new TextRun("Search-early-SEARCH-clear", TextRun.SubqueryId.FirstId);
+            TextRun run = new TextRun("Search-early-SEARCH-clear", TextRun.SubqueryId.NoMatch);
             run.Match("search", TextRun.SubqueryId.FirstId);
             run.Match("EAR", (TextRun.SubqueryId)1);
 
