@@ -24,6 +24,8 @@ namespace com.sap.nw.nwbc.search.implementation.tests
             Assert.Equal(2, list.Count);
 
             Assert.Throws<ArgumentException>(() => new SearchEntries().Add(entry));
+            SearchEntries other = new SearchEntries { new SearchEntry() };
+            Assert.Throws<ArgumentException>(() => other[0] = entry);
         }
     }
 }

@@ -26,6 +26,11 @@ namespace com.sap.nw.nwbc.search.implementation.tests
 
             run.Match("text", (TextRun.SubqueryId)1);
             Assert.Equal(" *NoMatch* Result  *1* text *NoMatch* ", run.ToString());
+
+            TextRun street = new TextRun("Stra\u00DFe 5", TextRun.SubqueryId.NoMatch);
+            street.Match("strasse", TextRun.SubqueryId.FirstId);
+            street.Match("", (TextRun.SubqueryId)1);
+            Assert.Equal("Stra\u00DFe 5", street.ToString());
         }
     }
 }

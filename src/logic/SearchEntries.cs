@@ -12,5 +12,11 @@ namespace com.sap.nw.nwbc.search.implementation.logic
             item.Parent = this;
             base.InsertItem(index, item);
         }
+
+        protected override void SetItem(int index, SearchEntry item)
+        {
+            item.Parent = this;
+            base.SetItem(index, item);
+        }
     }
 }

@@ -100,9 +100,14 @@ namespace com.sap.nw.nwbc.search.implementation.logic
             // its case shows.
             string matching = text.ToLowerInvariant();
             int match;
+            // An empty term matches nothing; ordinal matching keeps each match as long as the term.
+            if (subquery.Length == 0)
+            {
+                return result;
+            }
             do
             {
-                match = matching.IndexOf(subquery, index, StringComparison.InvariantCultureIgnoreCase);
+                match = matching.IndexOf(subquery, index, StringComparison.OrdinalIgnoreCase);
                 if (match < 0)
                 {
                     break;
