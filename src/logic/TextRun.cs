@@ -95,18 +95,19 @@ namespace com.sap.nw.nwbc.search.implementation.logic
         private static List<TextRun> Match(string text, string subquery, SubqueryId subqueryId)
         {
             List<TextRun> result = new List<TextRun>();
+            // An empty term matches nothing.
+            if (subquery.Length == 0)
+            {
+                return result;
+            }
             int index = 0;
             // Lowercasing only gives the search string; pieces are cut from the original text, so
             // its case shows.
             string matching = text.ToLowerInvariant();
             int match;
-            // An empty term matches nothing; ordinal matching keeps each match as long as the term.
-            if (subquery.Length == 0)
-            {
-                return result;
-            }
             do
             {
+                // Ordinal, so each match is as long as the term.
                 match = matching.IndexOf(subquery, index, StringComparison.OrdinalIgnoreCase);
                 if (match < 0)
                 {
